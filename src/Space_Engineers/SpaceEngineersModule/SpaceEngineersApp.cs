@@ -1,0 +1,30 @@
+using ModuleShared;
+using System.IO;
+using System.Xml.Serialization;
+
+namespace SpaceEngineersModule
+{
+    public class SpaceEngineersApp : IApplicationWrapper
+    {
+        private readonly SpaceEngineersConfig Settings;
+
+        public SpaceEngineersApp(SpaceEngineersConfig settings)
+        {
+            Settings = settings;
+        }
+
+        public string WorldsDir => Path.Combine(Settings.SpaceEngineers.SteamCMDPath, "Content", "CustomWorlds");
+
+        public string ConfigFile => Path.Combine(Settings.SpaceEngineers.SteamCMDPath, "SpaceEngineers-Dedicated.cfg");
+
+        public void WriteConfig()
+        {
+            Settings.Config.PremadeCheckpointPath = Path.GetFullPath(Path.Combine(WorldsDir, Settings.Config.DefaultStartWorld));
+            XmlSerializer serializer = new XmlSerializer(typeof(SpaceEngineersConfig.MyConfigDedicated));
+            using (StreamWriter writer = new StreamWriter(ConfigFile))
+            {
+                serializer.Serialize(writer, Settings.Config);
+            }
+        }
+    }
+}
