@@ -20,10 +20,9 @@ namespace SpaceEngineersModule
         public void WriteConfig()
         {
             Settings.Config.PremadeCheckpointPath = Path.GetFullPath(Path.Combine(WorldsDir, Settings.Config.DefaultStartWorld));
-            XmlSerializer serializer = new XmlSerializer(typeof(SpaceEngineersConfig.MyConfigDedicated));
             using (StreamWriter writer = new StreamWriter(ConfigFile))
             {
-                serializer.Serialize(writer, Settings.Config);
+                new XmlSerializer(typeof(SpaceEngineersConfig.MyConfigDedicated)).Serialize(writer, Settings.Config);
             }
         }
     }
